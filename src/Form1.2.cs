@@ -773,6 +773,7 @@ namespace WindowsFormsApplication1
 
 
 
+            button49.Visible = n == 3 | (n == 5 & zr == 1);
             circ.KN = frm2.kopplung.Name;
             frm2.BSKoppler.ResetBindings(false);
             BSDevices.ResetBindings(false);
@@ -1174,6 +1175,185 @@ namespace WindowsFormsApplication1
 
 
         
+        //------------------------ Schaltungsanalyse und Diagramme -----------------
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                f1 = Convert.ToDouble(textBox9.Text);
+                f2 = Convert.ToDouble(textBox3.Text);
+                fm = Convert.ToDouble(textBox5.Text);
+                CNodes.circ = circ;
+                CNodes.clearA();
+                int n = CNodes.setNodes();
+                df = (f2 - f1) / nm;
+                mps = new double[nm + 1, 9];
+                for (int i = 0; i <= nm; i++)
+                {
+                    double f = f1 + i * df;
+                    CKLM.Start(f / 1000, circ, n);
+                    mps[i, 0] = f;
+                    mps[i, 1] = CKLM.getG11(); mps[i, 2] = CKLM.getB11();
+                    mps[i, 3] = CKLM.getG12(); mps[i, 4] = CKLM.getB12();
+                    mps[i, 5] = CKLM.getG21(); mps[i, 6] = CKLM.getB21();
+                    mps[i, 7] = CKLM.getG22(); mps[i, 8] = CKLM.getB22();
+                }
+                gg1 = CBP.GG; gl1 = CBP.GL;
+                if (dState == 0) dState = 1;
+                button15.Enabled = true; button34.Enabled = true;
+
+                // Ergebnisse bei der Hauptfrequenz FM
+                CKLM.Start(fm / 1000, circ, n);
+                double g11 = CKLM.getG11(), b11 = CKLM.getB11(), g12 = CKLM.getG12(), b12 = CKLM.getB12();
+                double g21 = CKLM.getG21(), b21 = CKLM.getB21(), g22 = CKLM.getG22(), b22 = CKLM.getB22();
+                CBP.setYParameter(g11, b11, g12, b12, g21, b21, g22, b22);
+                double re = CBP.getRE(), xe = CBP.getXE();
+                double rfr = CBP.getRFEre(), rfi = CBP.getRFEim();
+                string s = "F = " + fm + " MHz\nZE = " + CBP.getZs(re, xe, fm) + "\nZE = " + CBP.getZp(re, xe, fm) +
+                    "\nRFE = " + CBP.getRF(rfr, rfi) + "\nPhase = " + CBP.getPh(rfr, rfi) +
+                    "\nSWV = " + CBP.getSWR().ToString("0.##") + "\nRückflussdämpfung = " + CBP.getRloss().ToString("0.##") +
+                    " dB\nVp = " + CBP.getVp().ToString("0.###") + " dB";
+                if (CBP.Pmax > 0) s = s + "\nUL = " + CBP.getU().ToString("0.#") + " V  U0 = " + CBP.getU0().ToString("0.#") +
+                    " V\nPout = " + CBP.getPout().ToString("0.#") + " W";
+                CSP.setYPrm(1 / CBP.GG, g11, b11, g12, b12, g21, b21, g22, b22);
+                label45.Text = s + "\n" + CSP.getS11() + "\n" + CSP.getS12() + "\n" + CSP.getS21() + "\n" + CSP.getS22();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            pictureBox2.Refresh(); pictureBox3.Refresh(); pictureBox4.Refresh();
+        }
+
+        private void button15_Click(object sender, EventArgs e)
+        {
+            mps2 = mps; gg2 = gg1; gl2 = gl1;
+            button35.Enabled = true;
+        }
+
+        // zeichnet die Punkte eines Wobbeldurchlaufs m in Diagramm dia (2 Smith, 3 Frequenz, 4 R/X)
+        private void drawPoints(Graphics g, int dia, double[,] m, double gg, double gl, Color col)
+        {
+            int mod = radioButton9.Checked ? 1000 : radioButton10.Checked ? 10000 : 100;
+            for (int i = 0; i <= m.GetUpperBound(0); i++)
+            {
+                CBP.setYParameter(m[i, 1], m[i, 2], m[i, 3], m[i, 4], m[i, 5], m[i, 6], m[i, 7], m[i, 8]);
+                CBP.GG = gg; CBP.GL = gl;
+                Color c = col;
+                if (col == Color.Green & CSmith.compareF(m[i, 0], fm, df)) c = Color.Red;
+                if (dia == 2) CSmith.drawRF(g, c, 3);
+                else if (dia == 4) CReXe.drawReXe(g, m[i, 0], f1, f2, c, 3, mod);
+                else if (radioButton1.Checked) CVP.drawVp(g, m[i, 0], f1, f2, c, 3);
+                else if (radioButton5.Checked) CVP.drawVpLupe(g, m[i, 0], f1, f2, c, 3);
+                else if (radioButton2.Checked) CSWR.drawSWR(g, m[i, 0], f1, f2, c, 3);
+                else CRLoss.drawRl(g, m[i, 0], f1, f2, c, 3);
+            }
+        }
+
+        // Messkurve, Speicherkurve und Cursorlinie bei xf
+        private void drawSweep(Graphics g, int dia, int height)
+        {
+            if (dState > 0 & mps != null) drawPoints(g, dia, mps, gg1, gl1, Color.Green);
+            if (dState == 2 & mps2 != null) drawPoints(g, dia, mps2, gg2, gl2, Color.Blue);
+            CBP.GG = gg1; CBP.GL = gl1;
+            g.ResetTransform();
+            if (dia != 2) g.DrawLine(Pens.Red, xf, a2, xf, height - a2);
+            else if (xs1 > 0 | ys1 > 0)
+            {
+                g.DrawLine(Pens.Black, xs1 - 5, ys1, xs1 + 5, ys1);
+                g.DrawLine(Pens.Black, xs1, ys1 - 5, xs1, ys1 + 5);
+            }
+        }
+
+        private void pictureBox2_Paint(object sender, PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            g.TranslateTransform(a1 + D / 2, a1 + D / 2);
+            if (radioButton12.Checked) CSmith.drawRFCard(g, D, a1);
+            else
+            {
+                if (checkBox2.Checked) CSmith.drawSmithCard_Z(g, D, a1, !checkBox3.Checked);
+                if (checkBox3.Checked) CSmith.drawSmithCard_Y(g, D, a1, !checkBox2.Checked);
+            }
+            drawSweep(g, 2, pictureBox2.Height);
+        }
+
+        private void pictureBox3_Paint(object sender, PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            int h = pictureBox3.Height;
+            if (radioButton1.Checked) CVP.drawVpRaster(g, xm, h, a2, f1, f2);
+            else if (radioButton5.Checked) CVP.drawVpRasterLupe(g, xm, h, a2, f1, f2);
+            else if (radioButton2.Checked) CSWR.drawSWRRaster(g, xm, h, a2, f1, f2);
+            else CRLoss.drawRlRaster(g, xm, h, a2, f1, f2);
+            drawSweep(g, 3, h);
+        }
+
+        private void pictureBox4_Paint(object sender, PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            int mod = radioButton9.Checked ? 1000 : radioButton10.Checked ? 10000 : 100;
+            CReXe.drawReXeRaster(g, xm, pictureBox4.Height, a2, f1, f2, mod);
+            drawSweep(g, 4, pictureBox4.Height);
+        }
+
+        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+            pictureBox3.Refresh();
+        }
+
+        private void radioButton8_CheckedChanged(object sender, EventArgs e)
+        {
+            pictureBox4.Refresh();
+        }
+
+        private void radioButton11_CheckedChanged(object sender, EventArgs e)
+        {
+            pictureBox2.Refresh();
+        }
+
+        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        {
+            pictureBox2.Refresh();
+        }
+
+        private void checkBox5_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBox5.Checked) bm = 2; else bm = 1;
+            refreshDrawing();
+        }
+
+        // Frequenz-Cursor
+        private void pictureBox3_MouseDown(object sender, MouseEventArgs e)
+        {
+            xf = e.X;
+            Fa = f1 + (e.X - a2) * (f2 - f1) / (xm - 2 * a2);
+            label44.Text = "F = " + Fa.ToString("0.000") + " MHz";
+            pictureBox3.Refresh(); pictureBox4.Refresh();
+        }
+
+        // Impedanz und Frequenz am angeklickten Punkt des Smith-Diagramms
+        private void pictureBox2_MouseDown(object sender, MouseEventArgs e)
+        {
+            xs1 = e.X; ys1 = e.Y;
+            CBP.GG = gg1;
+            string s = "Z = " + CSmith.Zre(xs1, ys1).ToString("0.#") + " + j" + CSmith.Zim(xs1, ys1).ToString("0.#") + " Ohm";
+            for (int i = 0; mps != null & dState > 0 && i <= mps.GetUpperBound(0); i++)
+            {
+                CBP.setYParameter(mps[i, 1], mps[i, 2], mps[i, 3], mps[i, 4], mps[i, 5], mps[i, 6], mps[i, 7], mps[i, 8]);
+                CBP.GL = gl1;
+                if (CSmith.compareP(xs1, ys1, a1 + D / 2 + CBP.getRFEre() * D / 2, a1 + D / 2 - CBP.getRFEim() * D / 2))
+                {
+                    s = s + "\nF = " + mps[i, 0].ToString("0.000") + " MHz";
+                    break;
+                }
+            }
+            label44.Text = s;
+            pictureBox2.Refresh();
+        }
+
+
         protected override void Dispose(bool disposing)
         {
         if (disposing && (components != null))

@@ -37,6 +37,7 @@ namespace WindowsFormsApplication1
         double Fa;
         int DX;
         int DY;
+        int zr = 0;  // Syntheseschritt
         private GroupBox groupBox1;
         private BindingNavigator BNCircuits;
         private ToolStripButton bindingNavigatorAddNewItem;
@@ -667,6 +668,134 @@ namespace WindowsFormsApplication1
             }
             catch
             { }
+        }
+
+        // rastet v auf das Gitter CNodes.dxy ein
+        private int round(int v)
+        {
+            return (int)Math.Floor((v + CNodes.dxy / 2.0) / CNodes.dxy) * CNodes.dxy;
+        }
+
+        // liegt (x, y) im Rahmen xm1,ym1 - xm2,ym2?
+        private bool IsIn(int x, int y)
+        {
+            return x > Math.Min(xm1, xm2) & x < Math.Max(xm1, xm2) & y > Math.Min(ym1, ym2) & y < Math.Max(ym1, ym2);
+        }
+
+        private void refreshDrawing()
+        {
+            pictureBox1.Refresh();
+        }
+
+        // zeichnet die aktuelle Schaltung
+        private void drawCircuit(Graphics g)
+        {
+            g.Clear(Color.White);
+            CDrawPlus.drawRaster(g, checkBox9.Checked);
+            foreach (CWire w in circ.Wires) CDrawPlus.drawWire(w.X1, w.Y1, w.X2, w.Y2, 1, 1, g);
+            foreach (CDevice d in circ.Devices)
+            {
+                double v = 0;
+                if (d.Parameters.Count > 0) v = d.Parameters[0].PValue;
+                CDrawPlus.drawDevice(d.Typ, d.X0, d.Y0, d.Dir, d.SF, 1, g, d.Index, v, bm);
+            }
+        }
+
+        // nummeriert die Bauelemente je Art in Listenreihenfolge
+        private void setAllIx()
+        {
+            int r = 0, c = 0, l = 0, u = 0, k = 0;
+            foreach (CDevice d in circ.Devices)
+            {
+                switch (d.Typ)
+                {
+                    case "R": d.Index = ++r; break;
+                    case "C": d.Index = ++c; break;
+                    case "L": case "La": case "Laa": d.Index = ++l; break;
+                    case "U2": case "U3": d.Index = ++u; break;
+                    case "KK": case "BK": d.Index = ++k; break;
+                    default: d.Index = 0; break;
+                }
+            }
+        }
+
+        // beendet die Markierung der Werkzeugschaltflächen
+        private void hidePB()
+        {
+            foreach (Button bt in new Button[] { button3, button12, button6, button7, button8, button10, button32, button21, button30, button9, button20, button11 })
+                bt.BackColor = SystemColors.Control;
+        }
+
+        // Werkzeug wählen: Bauelementtyp tp oder Verbindung (z = 11)
+        private void setTool(object sender, string tp, int z)
+        {
+            hidePB();
+            Tp = tp;
+            Z = z;
+            ((Button)sender).BackColor = Color.LightSkyBlue;
+        }
+
+        private void button3_Click(object sender, EventArgs e) { setTool(sender, "RG", 1); }
+        private void button12_Click(object sender, EventArgs e) { setTool(sender, "RL", 1); }
+        private void button6_Click(object sender, EventArgs e) { setTool(sender, "R", 1); }
+        private void button7_Click(object sender, EventArgs e) { setTool(sender, "C", 1); }
+        private void button8_Click(object sender, EventArgs e) { setTool(sender, "L", 1); }
+        private void button10_Click(object sender, EventArgs e) { setTool(sender, "La", 1); }
+        private void button32_Click(object sender, EventArgs e) { setTool(sender, "Laa", 1); }
+        private void button21_Click(object sender, EventArgs e) { setTool(sender, "U2", 1); }
+        private void button30_Click(object sender, EventArgs e) { setTool(sender, "U3", 1); }
+        private void button9_Click(object sender, EventArgs e) { setTool(sender, "KK", 1); }
+        private void button20_Click(object sender, EventArgs e) { setTool(sender, "BK", 1); }
+        private void button11_Click(object sender, EventArgs e) { setTool(sender, "", 11); }
+
+        private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (Z == 2)  // Bauelement absetzen
+            {
+                CDevice dv = new CDevice();
+                dv.Typ = Tp; dv.X0 = x0; dv.Y0 = y0; dv.Dir = Dir; dv.SF = SF;
+                BSDevices.Add(devParameters(dv));
+                setAllIx();
+                Z = 0; hidePB(); refreshDrawing();
+            }
+            if (Z == 12)  // Verbindung absetzen
+            {
+                x2 = round(e.X); y2 = round(e.Y);
+                if (x0 != x2 | y0 != y2)
+                {
+                    CWire w = new CWire();
+                    w.X1 = x0; w.Y1 = y0; w.X2 = x2; w.Y2 = y2;
+                    BSWires.Add(w);
+                }
+                Z = 0; hidePB(); refreshDrawing();
+            }
+            if (e.Button == MouseButtons.Right & Zm == 2)  // Teilschaltung umrahmt
+            {
+                Zm = 0; DX = 0; DY = 0;
+                copyCircuit();
+            }
+            if (Z == 21)  // Rahmen verschoben: Kopie aufs Gitter
+            {
+                Z = 0;
+                DX = (xm1 - xstart) - round(xm1 - xstart);
+                DY = (ym1 - ystart) - round(ym1 - ystart);
+            }
+        }
+
+        // Pfeiltasten drehen, Leertaste spiegelt das Bauelement beim Absetzen
+        private void Form1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (Z == 1 | Z == 2)
+            {
+                switch (e.KeyCode)
+                {
+                    case Keys.Right: Dir = "E"; break;
+                    case Keys.Down: Dir = "S"; break;
+                    case Keys.Left: Dir = "W"; break;
+                    case Keys.Up: Dir = "N"; break;
+                    case Keys.Space: SF = -SF; break;
+                }
+            }
         }
     }
 
