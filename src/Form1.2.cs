@@ -277,7 +277,8 @@ namespace WindowsFormsApplication1
                 string t = circ.Devices[ix].Typ;
                 int j = circ.Devices[ix].Index;
 
-                label20.Text =getLabel(t,ix);
+                label20.Text =getLabel(t,j);
+                BSParameters.ResetCurrentItem();
                 devFlg = true; wirFlg = false; pictureBox1.Focus();
             }
         }
@@ -514,6 +515,7 @@ namespace WindowsFormsApplication1
 
         private void pictureBox1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
+            if (Z == 1 | Z == 2) e.IsInputKey = true;
             try
             {
                 if (e.KeyCode == Keys.Delete)

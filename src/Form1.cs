@@ -524,6 +524,7 @@ namespace WindowsFormsApplication1
                         BSDevices.MoveFirst();
                         BSDevices.Position = i;
                         BSParameters.MoveFirst();
+                        BSParameters.ResetCurrentItem();
                         fx = true;
                         label20.Text = getLabel(circ.Devices[i].Typ, circ.Devices[i].Index);
                         pictureBox1.Focus();
@@ -732,6 +733,7 @@ namespace WindowsFormsApplication1
             hidePB();
             Tp = tp;
             Z = z;
+            pictureBox1.Focus();
             ((Button)sender).BackColor = Color.LightSkyBlue;
         }
 
