@@ -551,6 +551,7 @@ namespace WindowsFormsApplication1
 
         private void bindingNavigatorAddNewItem_Click(object sender, EventArgs e)
         {
+            BSCircuits.MoveLast();  // Mono bleibt nach AddNew auf der alten Seite
             if (cc != null) { savePersistent(); button19.Enabled = true; mps=null; button15.Enabled = false; }
         }
 
@@ -1347,7 +1348,7 @@ namespace WindowsFormsApplication1
                 CBP.GL = gl1;
                 if (CSmith.compareP(xs1, ys1, a1 + D / 2 + CBP.getRFEre() * D / 2, a1 + D / 2 - CBP.getRFEim() * D / 2))
                 {
-                    s = s + "\nF = " + mps[i, 0].ToString("0.000") + " MHz";
+                    s = s + "   F = " + mps[i, 0].ToString("0.000") + " MHz";
                     break;
                 }
             }

@@ -775,6 +775,7 @@ namespace WindowsFormsApplication1
             {
                 Zm = 0; DX = 0; DY = 0;
                 copyCircuit();
+                button33.Enabled = true;
             }
             if (Z == 21)  // Rahmen verschoben: Kopie aufs Gitter
             {
