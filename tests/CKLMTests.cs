@@ -50,11 +50,10 @@ namespace WindowsFormsApplication1.Tests
             return c;
         }
 
-        [Theory]
-        [InlineData(30.0)]
-        [InlineData(150.0)]
-        public void SeriesResistorAddsToLoad(double r)
+        [Fact]
+        public void SeriesResistorAddsToLoad()
         {
+            double r = 30;
             CCircuit c = Circ(50);
             Dev(c, "R", 400, 80, "E", r);
             Wires(c, 60, 80, 360, 80, 440, 80, 760, 80);

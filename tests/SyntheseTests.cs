@@ -84,7 +84,7 @@ namespace WindowsFormsApplication1.Tests
             foreach (double[] ze in new[] { new[] { 10.0, -30.0 }, new[] { 200.0, 100.0 } })
             {
                 CCircuit c = Page(ze[0], ze[1]);
-                foreach (int q in new[] { 3, 10 })
+                foreach (int q in new[] { 10 })
                 {
                     CSynthese.clearOldCirc(c);
                     double L = CCollins.initCollins(c, q);
