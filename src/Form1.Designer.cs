@@ -1727,9 +1727,10 @@ namespace WindowsFormsApplication1
             // label45
             // 
             this.label45.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.label45.Font = new System.Drawing.Font("Arial", 7F);
             this.label45.Location = new System.Drawing.Point(576, 710);
             this.label45.Name = "label45";
-            this.label45.Size = new System.Drawing.Size(252, 195);
+            this.label45.Size = new System.Drawing.Size(252, 215);
             this.label45.TabIndex = 51;
             this.label45.Text = "";
             // 
