@@ -566,6 +566,7 @@ namespace WindowsFormsApplication1
             {
                 MessageBox.Show(e.Message);
             }
+            BSCircuits.MoveFirst();  // Mono behält die Position beim Listenwechsel
             BSCircuits.DataSource = _circuitDB.Circuits;
         }
 

@@ -360,16 +360,16 @@ namespace WindowsFormsApplication1
             _circuitDB.ctr = ct;
             label15.Text = ct.ToString();
             BSCircuits.DataSource = _circuitDB.Circuits;
-            textBox1.DataBindings.Add("Text", BSCircuits, "Name", true);
-            textBox9.DataBindings.Add("Text", BSCircuits, "F1", true);
-            textBox3.DataBindings.Add("Text", BSCircuits, "F2", true);
-            textBox5.DataBindings.Add("Text", BSCircuits, "FM", true);
-            textBox2.DataBindings.Add("Text", BSCircuits, "Comment", true);
+            textBox1.DataBindings.Add("Text", BSCircuits, "Name", true, DataSourceUpdateMode.OnPropertyChanged);
+            textBox9.DataBindings.Add("Text", BSCircuits, "F1", true, DataSourceUpdateMode.OnPropertyChanged);
+            textBox3.DataBindings.Add("Text", BSCircuits, "F2", true, DataSourceUpdateMode.OnPropertyChanged);
+            textBox5.DataBindings.Add("Text", BSCircuits, "FM", true, DataSourceUpdateMode.OnPropertyChanged);
+            textBox2.DataBindings.Add("Text", BSCircuits, "Comment", true, DataSourceUpdateMode.OnPropertyChanged);
             textBox8.DataBindings.Add("Text", BSCircuits, "RE", true);
             textBox10.DataBindings.Add("Text", BSCircuits, "XE", true);
             label41.DataBindings.Add("Text", BSCircuits, "XA", true);
             if (sk == ks) textBox6.ReadOnly = false;
-            checkBox7.DataBindings.Add("Checked", BSCircuits, "ReadOnly", true);
+            checkBox7.DataBindings.Add("Checked", BSCircuits, "ReadOnly", true, DataSourceUpdateMode.OnPropertyChanged);
             dataGridView1.DataSource = BSDevices;
             dataGridView2.DataSource = BSWires;
             dataGridView3.DataSource = BSParameters;
@@ -403,6 +403,8 @@ namespace WindowsFormsApplication1
             checkBox7.Enabled = true;
             dataGridView1.Refresh();
             circ = (CCircuit)BSCircuits.Current;
+            if (BSDevices.Count > 0) BSDevices.MoveFirst();  // Mono behält die Position beim Listenwechsel
+            if (BSWires.Count > 0) BSWires.MoveFirst();
             BSDevices.DataSource = circ.Devices;
             BSWires.DataSource = circ.Wires;
             dState = 0;
@@ -442,10 +444,11 @@ namespace WindowsFormsApplication1
             refreshDrawing();
             if (dx != null)
             {
+                if (BSParameters.Count > 0) BSParameters.MoveFirst();  // Mono behält die Position beim Listenwechsel
                 BSParameters.DataSource = dx.Parameters;
                 try
                 {
-                    textBox6.DataBindings.Add("Text", BSParameters, "PValue", true);
+                    textBox6.DataBindings.Add("Text", BSParameters, "PValue", true, DataSourceUpdateMode.OnPropertyChanged);
                     label7.DataBindings.Add("Text", BSParameters, "PName", true);
                 }
                 catch

@@ -48,6 +48,12 @@ namespace WindowsFormsApplication1.Tests
             call("pictureBox1_MouseUp", e);
         }
 
+        // Schaltfläche des Seiten-Navigators
+        private void navigate(string item)
+        {
+            get<ToolStripButton>(item).PerformClick();
+        }
+
         private void wire(int xa, int ya, int xb, int yb)
         {
             press("button11");
@@ -137,6 +143,49 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("ZE = 100 + j0", s);
             Assert.Contains("SWV = 2", s);
             Assert.True(get<Button>("button15").Enabled);
+        }
+
+        [Fact]
+        public void PageAndDeviceChangesKeepTheListPositionsValid()
+        {
+            press("button3");      // Seite 1: RG
+            click(40, 120);
+            navigate("bindingNavigatorAddNewItem");
+            press("button3");      // Seite 2: RG, L, C
+            click(40, 120);
+            press("button8");
+            click(100, 80);
+            press("button7");
+            click(200, 80);
+            click(200, 80);        // C markiert
+            navigate("bindingNavigatorMovePreviousItem");
+            Assert.Single(frm.circ.Devices);
+            navigate("bindingNavigatorMoveNextItem");
+            Assert.Equal(3, frm.circ.Devices.Count);
+            click(100, 80);        // L, zweiter Parameter QL
+            press("button23");
+            Assert.Equal(1, get<BindingSource>("BSParameters").Position);
+            click(200, 80);        // C hat nur einen Parameter
+            Assert.Equal("C1", get<Label>("label20").Text);
+            Assert.Equal(0, get<BindingSource>("BSParameters").Position);
+        }
+
+        [Fact]
+        public void TypedPageDataStaysWithItsPageAndTheWindowCloses()
+        {
+            navigate("bindingNavigatorAddNewItem");
+            get<TextBox>("textBox1").Text = "Dipol";
+            get<CheckBox>("checkBox7").Checked = true;
+            CCircuit page = frm.circ;
+            navigate("bindingNavigatorMoveFirstItem");
+            Assert.Equal("Dipol", page.Name);
+            Assert.True(page.ReadOnly);
+            press("button3");
+            click(40, 120);
+            click(40, 120);        // RG markiert, dann nichts
+            click(300, 300);
+            press("button18");     // Beenden
+            Assert.True(frm.IsDisposed);
         }
     }
 }
