@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1
         //souřadnice koncových bodů v cíli
         static int x1, y1, x2, y2;
         //barva zvýraznění zařízení a spoje
-        public static Color _clrClick;
+        public static Color _clrClick = Color.Pink;
         //II. kreslení základních grafických elementů
         //1) transformace koncových bodů na cílové souřadnice
         private static void trans(int dx1, int dy1, int dx2, int dy2)

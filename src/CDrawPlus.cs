@@ -21,7 +21,7 @@ namespace WindowsFormsApplication1
       static double val; // val = device value
       static int bm; // bm = boartmode
 
-      static public Color clrClick;
+      static public Color clrClick = Color.LightBlue;
 
       static string getBs(string tp)
       {  // bs = box string

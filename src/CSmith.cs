@@ -7,7 +7,7 @@ namespace WindowsFormsApplication1
     {   
         private static int D, a;
         private static float gm1, gm2;
-        public static Color fillSWR2;
+        public static Color fillSWR2 = Color.LightYellow;
         private static void drawRealZ(Graphics g, float z)
         {
             Pen p = new Pen(Color.Red); //червоний для активного, чорний для 0 та 1

@@ -11,7 +11,7 @@ namespace WindowsFormsApplication1
         private static int xm, ym, a;
         private static float dx, dy, yu;
         private static double bf, pmc;
-        public static Color afuBand;
+        public static Color afuBand = Color.LightYellow;
         private static double[,] BG = new double[,]
         { 	{ 1.81, 2.0 }, { 3.50, 3.8 }, { 5.3515, 5.3665 }, { 7.0, 7.2 }, { 10.10, 10.15 },
 				{ 14.0, 14.35 }, { 18.068, 18.168 }, { 21.0, 21.45 }, { 24.89, 24.99 }, { 28.0, 29.7 },

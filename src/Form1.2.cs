@@ -445,6 +445,7 @@ namespace WindowsFormsApplication1
                     cc.Wires[i].Y2 = cc.Wires[i].Y2 - DY;
                     BSWires.Add(cc.Wires[i]);
                 }
+                setAllIx();
                 refreshDrawing();
             }
             catch { }
@@ -1067,6 +1068,7 @@ namespace WindowsFormsApplication1
                 {
                     BSWires.Add(ccc.Wires[i]);
                 }
+                setAllIx();
                 refreshDrawing();
             }
             catch { }

@@ -564,6 +564,7 @@ namespace WindowsFormsApplication1
                 {
                     refreshDrawing();
                     hidePrmInp();
+                    devFlg = false; wirFlg = false;
                 }
                 if (IsIn(e.X, e.Y))
                 {
@@ -700,7 +701,7 @@ namespace WindowsFormsApplication1
             foreach (CDevice d in circ.Devices)
             {
                 double v = 0;
-                if (d.Parameters.Count > 0) v = d.Parameters[0].PValue;
+                if (d.Parameters.Count > 0) v = d.Parameters[d.Typ == "KK" | d.Typ == "BK" ? 1 : 0].PValue;  // Kabel: Länge l(m)
                 CDrawPlus.drawDevice(d.Typ, d.X0, d.Y0, d.Dir, d.SF, 1, g, d.Index, v, bm);
             }
         }

@@ -128,6 +128,18 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void DeleteAfterClickingOnNothingKeepsTheDevice()
+        {
+            press("button6");
+            click(100, 80);
+            click(100, 80);        // R markiert
+            Assert.Equal("R1", get<Label>("label20").Text);
+            click(300, 300);       // Klick ins Leere
+            call("pictureBox1_PreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Delete));
+            Assert.Single(frm.circ.Devices);
+        }
+
+        [Fact]
         public void SweepShowsInputImpedanceAndSwrAtFM()
         {
             press("button3");      // RG 50 Ohm
