@@ -252,7 +252,8 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private static void setPivot()
+        // lo: erster zu eliminierender Platz (2, wenn beide Tore an denselben Knoten liegen)
+        private static void setPivot(int lo)
         {
             try
             {
@@ -262,7 +263,7 @@ namespace WindowsFormsApplication1
                 P[2] = outp;
                 P[A] = inM;
 
-                for (int k = 3; k < A; k++)
+                for (int k = lo; k < A; k++)
                 {
                     do
                     {
@@ -313,13 +314,14 @@ namespace WindowsFormsApplication1
                 outM = out2;
             }
 
-            setPivot();
+            int lo = inp == outp ? 2 : 3;
+            setPivot(lo);
             if (inM != outM) transKLM();
 
-            for (i = A - 1; i >= 3; i--)
+            for (i = A - 1; i >= lo; i--)
             {
-                k = 3;
-                for (kk = 4; kk <= i; kk++)
+                k = lo;
+                for (kk = lo + 1; kk <= i; kk++)
                 {
                     m = P[k];
                     l = P[kk];
@@ -360,6 +362,11 @@ namespace WindowsFormsApplication1
             b21 = B[outp, inp];
             g22 = G[outp, outp];
             b22 = B[outp, outp];
+            if (inp == outp)  // Durchverbindung vom Eingang zum Ausgang, Querleitwert am Eingang
+            {
+                g11 += gd; g12 = -gd; g21 = -gd; g22 = gd;
+                b12 = 0; b21 = 0; b22 = 0;
+            }
         }
     }
 }

@@ -105,7 +105,7 @@ namespace WindowsFormsApplication1
 
         private static void changeBar(Label lb1, Label lb2, int val)
         {
-            lb2.Width = lb1.Width * val / 100;
+            lb2.Width = Math.Max(lb1.Width * val / 100, 1);  // Mono übernimmt die Breite 0 nicht bei verborgenem Label
         }
 
         private static bool checkCirc()

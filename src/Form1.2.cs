@@ -653,7 +653,7 @@ namespace WindowsFormsApplication1
             mps = null; mps2 = null;
             gg2 = gg1; gl2 = gl1;           
             dState = 0; 
-            pictureBox4.Refresh(); pictureBox3.Refresh();
+            pictureBox4.Refresh(); pictureBox3.Refresh(); pictureBox2.Refresh();
             button35.Enabled = false; button15.Enabled = false; button34.Enabled = false;
 
             label33.Width = 0; label34.Width = 0; label36.Width = 0;
@@ -665,7 +665,7 @@ namespace WindowsFormsApplication1
         private void button35_Click(object sender, EventArgs e)
         {
             dState = 2; xs1 = 0; ys1 = 0; xf = 20;
-            pictureBox4.Refresh(); pictureBox3.Refresh();
+            pictureBox4.Refresh(); pictureBox3.Refresh(); pictureBox2.Refresh();
             CBP.GG = gg1; CBP.GL = gl1; 
         }
 
@@ -1207,7 +1207,7 @@ namespace WindowsFormsApplication1
                 }
                 gg1 = CBP.GG; gl1 = CBP.GL;
                 if (dState == 0) dState = 1;
-                button15.Enabled = true; button34.Enabled = true;
+                button15.Enabled = true; button34.Enabled = true; button35.Enabled = mps2 != null;
 
                 // Ergebnisse bei der Hauptfrequenz FM
                 CKLM.Start(fm / 1000, circ, n);
@@ -1343,7 +1343,7 @@ namespace WindowsFormsApplication1
         private void pictureBox2_MouseDown(object sender, MouseEventArgs e)
         {
             xs1 = e.X; ys1 = e.Y;
-            CBP.GG = gg1;
+            CBP.GG = gg1 > 0 ? gg1 : 1000 / 50.0;  // vor der ersten Analyse: RG 50 Ohm
             string s = "Z = " + CSmith.Zre(xs1, ys1).ToString("0.#") + " + j" + CSmith.Zim(xs1, ys1).ToString("0.#") + " Ohm";
             for (int i = 0; mps != null & dState > 0 && i <= mps.GetUpperBound(0); i++)
             {

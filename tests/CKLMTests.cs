@@ -65,6 +65,16 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void GeneratorWiredStraightToLoadIsAThroughConnection()
+        {
+            CCircuit c = Circ(200);
+            Wires(c, 60, 80, 760, 80);
+            Run(c, 14);
+            Assert.Equal(200, CBP.getRE(), 3);
+            Assert.Equal(4, CBP.getSWR(), 3);
+        }
+
+        [Fact]
         public void SeriesLAndCResonateAtF0()
         {
             CCircuit c = Circ(50);
