@@ -254,6 +254,10 @@ namespace WindowsFormsApplication1
                 CWire w2 = new CWire();
                 w2.X1 = 60; w2.Y1 = 160; w2.X2 = 480; w2.Y2 = 160;
                 circ.Wires.Add(w2);
+                bool bk = false, link = false;  // Bandkabel: Masseverbindung am Kabeleingang wie in initDrawingB
+                foreach (CDevice d in circ.Devices) if (d.Typ == "BK" & d.X0 == 540) bk = true;
+                foreach (CWire w in circ.Wires) if (w.X1 == 480 & w.X2 == 480 & Math.Min(w.Y1, w.Y2) == 120 & Math.Max(w.Y1, w.Y2) == 160) link = true;
+                if (bk & !link) { CWire w5 = new CWire(); w5.X1 = 480; w5.Y1 = 160; w5.X2 = 480; w5.Y2 = 120; circ.Wires.Add(w5); }
                 for (int n = circ.Devices.Count - 1; n >= 0; n--)
                 {
                     CDevice e1 = circ.Devices[n];

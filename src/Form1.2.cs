@@ -705,10 +705,13 @@ namespace WindowsFormsApplication1
 
         private void button52_Click(object sender, EventArgs e)
         {
+          try
+          {
             button49.Visible = false; 
             button52.Text = "START"; label45.Text = "";
             
             int n = frm2.kopplung.Nr;
+            if (n != zn) { zr = 0; zn = n; }  // anderer Koppler: Schritte von vorn
 
             CSynthese.clearOldCirc(circ);
 
@@ -784,6 +787,11 @@ namespace WindowsFormsApplication1
             BSDevices.ResetBindings(false);
             BSCircuits.ResetBindings(false);
             checkBox8.Checked = true;
+          }
+          catch (Exception ex)
+          {
+              MessageBox.Show(ex.Message);
+          }
         }
 
         private void checkBox8_CheckedChanged(object sender, EventArgs e)
@@ -834,7 +842,7 @@ namespace WindowsFormsApplication1
 
             circ.RE = textBox8.Text; circ.XE = textBox10.Text;
             CSynthese.setESB(circ);
-            label41.Refresh(); label26.Text = CSynthese.getSWR_Ant(); label26.Refresh();
+            label41.Text = circ.XA; label41.Refresh(); label26.Text = CSynthese.getSWR_Ant(); label26.Refresh();
             BSDevices.ResetBindings(true);
             dataGridView1.Refresh();
             refreshDrawing();

@@ -38,6 +38,7 @@ namespace WindowsFormsApplication1
         int DX;
         int DY;
         int zr = 0;  // Syntheseschritt
+        int zn = 0;  // Koppler-Nr. der Schritte zr
         private GroupBox groupBox1;
         private BindingNavigator BNCircuits;
         private ToolStripButton bindingNavigatorAddNewItem;

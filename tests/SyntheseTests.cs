@@ -103,5 +103,25 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(0, Tuner(c2));
             }
         }
+
+        [Fact]
+        public void RibbonPageStillMatchesAfterTheRibbonTransformerWasTried()
+        {
+            CCircuit c = new CCircuit();
+            c.FM = "14";
+            CSynthese.initDrawingB(c);
+            foreach (CDevice d in c.Devices)
+            {
+                if (d.Typ == "BK") d.Parameters[1].PValue = 12;
+                if (d.Typ == "RL") d.Parameters[0].PValue = 200;
+            }
+            CSynthese.setZE(c);           // ZE am Kabeleingang
+            CSynthese.clearOldCirc(c);    // START mit Transformator Bandkabel
+            CStub.initTransBK(c);
+            CSynthese.clearOldCirc(c);    // START mit Collins
+            Assert.True(CCollins.initCollins(c, 10) > 0);
+            double swr = SWR(c);
+            Assert.True(swr < 1.1, "SWR " + swr);
+        }
     }
 }
