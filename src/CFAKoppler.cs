@@ -34,6 +34,7 @@ namespace WindowsFormsApplication1
             RE = Convert.ToDouble(circ.RE) / 1000;
             XE = Convert.ToDouble(circ.XE) / 1000;
 
+            if (frm2 != null) frm2.Dispose();
             frm2 = new Form2();
             dL = 2 * frm2.fa.dL;
             Lmax = 2 * frm2.fa.Lmax;

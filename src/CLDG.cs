@@ -27,6 +27,7 @@ namespace WindowsFormsApplication1
             RE = Convert.ToDouble(circ.RE) / 1000.0;
             XE = Convert.ToDouble(circ.XE) / 1000.0;
 
+            if (frm2 != null) frm2.Dispose();
             frm2 = new Form2();
             QL = frm2.ldg.QL;
         }
@@ -93,6 +94,7 @@ namespace WindowsFormsApplication1
                 wire.X1 = 260; wire.Y1 = 140;
                 wire.X2 = 260; wire.Y2 = 160;
                 circ.Wires.Add(wire);
+                return;     // eine Lösung genügt, sonst stünden zwei L und zwei C in der Schaltung
             }
             
             QR = 1.0 + 1.0 / QL / QL;

@@ -49,6 +49,7 @@ namespace WindowsFormsApplication1
             laWert[10] = frm2.mfj.B;  
             laWert[11] = frm2.mfj.A; 
             QL = frm2.mfj.QL;
+            frm2.Dispose();
             L = laWert[0];
 
             CDevice dev = new CDevice();
@@ -121,11 +122,11 @@ namespace WindowsFormsApplication1
             double q2 = (RG * b * b - b * e - a * d + RG * a * a) / (RG - p);
             XC2 = - p2 / 2.0 - Math.Sqrt(p2 * p2 / 4.0 - q2);
             C2 = -1.0 / XC2 / F;
-            if (C2 < Cmin) C2 = 0.00001;
+            if (!(C2 >= Cmin)) C2 = 0.00001;   // auch NaN: diese Anzapfung hat keine Lösung
 
             XC1 = (d - XL * XC2 - RG * a) / (b + XC2);
             C1 = -1.0 / XC1 / F;
-            if (C1 < Cmin) C1 = 0.00001;
+            if (!(C1 >= Cmin)) C1 = 0.00001;
 
             for (int i = 0; i < circ.Devices.Count; i++)
             {

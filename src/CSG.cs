@@ -29,6 +29,7 @@ namespace WindowsFormsApplication1
             RE = Convert.ToDouble(circ.RE) / 1000;
             XE = Convert.ToDouble(circ.XE) / 1000;
 
+            if (frm2 != null) frm2.Dispose();
             frm2 = new Form2();
             C1min = frm2.sg.C1min;
             dC1 = frm2.sg.dC1;

@@ -101,7 +101,7 @@ namespace WindowsFormsApplication1
                             b2 = b11;
                             lt = lt + dl;
                             er = Math.Abs((1 / re1 + 1 / b2) * 1000);
-                        } while ((er > 0.01) & (lt < 50));
+                        } while ((er > 0.1) & (lt < 50));
                         if (er <= 0.1 & lt < 50) lt2 = lt;
                         else ks = false;
                     }
@@ -129,6 +129,7 @@ namespace WindowsFormsApplication1
             Zw = fm.cableK.Zw;
             VF = fm.cableK.VF;
             adB = fm.cableK.dB;
+            fm.Dispose();
             calcCables(cc);
             if (lt1 > 0.01)
             {
@@ -252,6 +253,7 @@ namespace WindowsFormsApplication1
             Zw = fm.cableB.Zw;
             VF = fm.cableB.VF;
             adB = fm.cableB.dB;
+            fm.Dispose();
             calcCables(cc);
             if (lt1 > 0.01)
             {

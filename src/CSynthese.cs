@@ -12,6 +12,7 @@ namespace WindowsFormsApplication1
         static private void initCommon(CCircuit c)
         {
             circ = c;
+            if (frm2 != null) frm2.Dispose();
             frm2 = new Form2();
             for (int n = 0; n < circ.Devices.Count; n++) circ.Devices[n].Parameters.Clear();
             circ.Devices.Clear();
@@ -235,7 +236,7 @@ namespace WindowsFormsApplication1
                 }
                 circ.XA = XA.ToString();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Fehler"); }
         }
 
         public static void clearOldCirc(CCircuit c)

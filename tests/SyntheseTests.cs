@@ -105,6 +105,37 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void CLDG_EinLGlied()
+        {
+            // 10 + j20 liegt auf dem Kreis G = 1/RG: beide Formeln haben eine Lösung, eingesetzt wird eine
+            CCircuit c = Page(10, 20);
+            CSynthese.clearOldCirc(c);
+            CLDG.initHG(c);
+            CLDG.calcHG();
+            Assert.Equal(2, Tuner(c));
+            double swr = SWR(c);
+            Assert.True(swr < 1.1, "SWR " + swr);
+        }
+
+        [Fact]
+        public void CMFJ_AnzapfungenOhneNaN()
+        {
+            // 200 - j50: an der ersten Anzapfung (L) gibt es kein T-Glied, die Kondensatoren bleiben leer
+            CCircuit c = Page(200, -50);
+            CSynthese.clearOldCirc(c);
+            double best = 100;
+            for (int zr = 1; zr <= 12; zr++)
+            {
+                CSynthese.clearOldCirc(c);
+                CMFJ.initMFJ(c);
+                CMFJ.calcMFJ(c, zr);
+                foreach (CDevice d in c.Devices) Assert.False(double.IsNaN(d.Parameters[0].PValue), "Anzapfung " + zr);
+                best = Math.Min(best, SWR(c));
+            }
+            Assert.True(best < 1.1, "SWR " + best);
+        }
+
+        [Fact]
         public void RibbonPageStillMatchesAfterTheRibbonTransformerWasTried()
         {
             CCircuit c = new CCircuit();
