@@ -182,6 +182,7 @@ namespace WindowsFormsApplication1
 
                             changeBar(lb22, lb23, Convert.ToInt32(vp2 - vp11));
                         }
+                        else if (!dB) lb21.Text = "0%";
                         if (!dB) lb11.Text = (vp3 - vp2).ToString("0.#") + "%"; 
 
                         vp31 = (vp3 - vp2);

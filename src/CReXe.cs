@@ -56,12 +56,13 @@ namespace WindowsFormsApplication1
             }
 
             // Legende R, X, |Z|
+            f.Dispose(); bs.Dispose();
             f = new Font("Arial", 10);
             bs = new SolidBrush(Color.Red);
             g.DrawString(" R", f, bs, xm - 43, 0);
-            bs = new SolidBrush(Color.Green);
+            bs.Dispose(); bs = new SolidBrush(Color.Green);
             g.DrawString(" X", f, bs, xm - 43, 20);
-            bs = new SolidBrush(Color.Blue);
+            bs.Dispose(); bs = new SolidBrush(Color.Blue);
             g.DrawString(" |Z|", f, bs, xm - 43, 40);
 
             f.Dispose();
@@ -88,18 +89,21 @@ namespace WindowsFormsApplication1
             float yz = yu / 2 - Convert.ToSingle(k * ze);
             if (yz >= 0)
             {     // Z-Betrag im Diagramm immer positiv
+                b.Dispose();
                 if (col == Color.Blue) b = new SolidBrush(Color.LightBlue);
                 else b = new SolidBrush(Color.Blue);
                 g.FillRectangle(b, x - 1, yz - 1, 1, 1);
             }
             if (yx >= 0 & yx <= yu)
             {  // X nur Darstellung innerhalb Diagramm
+                b.Dispose();
                 if (col == Color.Blue) b = new SolidBrush(Color.LightGreen);
                 else b = new SolidBrush(Color.Green);
                 g.FillRectangle(b, x - 2, yx - 2, 2, 2);
             }
             if (yr >= 0)
             {
+                b.Dispose();
                 if (col == Color.Red)
                 {
                     b = new SolidBrush(Color.Red);

@@ -18,6 +18,7 @@ namespace WindowsFormsApplication1
             float xC = x - d / 2;
             float yC = -d / 2;
             g.DrawEllipse(p, xC, yC, d, d);
+            p.Dispose();
         }
         private static void drawRealY(Graphics g, float y)
         {
@@ -29,6 +30,7 @@ namespace WindowsFormsApplication1
             float xC = x - d / 2;
             float yC = -d / 2;
             g.DrawEllipse(p, xC, yC, d, d);
+            p.Dispose();
         }
         private static void drawImZ(Graphics g, float z)
         {
@@ -43,6 +45,7 @@ namespace WindowsFormsApplication1
             }
             else
                 g.DrawArc(p, xC, 0, d, d, -gm1, -gm2);
+            p.Dispose();
         }
         private static void drawImY(Graphics g, float y)
         {
@@ -57,6 +60,7 @@ namespace WindowsFormsApplication1
             }
             else
                 g.DrawArc(p, xC, 0, d, d, gm1 + 180, gm2);
+            p.Dispose();
         }
         private static void calcGamma(float zi)
         {
@@ -83,7 +87,7 @@ namespace WindowsFormsApplication1
             float xC = -d / 2;
             float yC = -d / 2;
             g.FillEllipse(b, xC, yC, d, d);
-            b = new SolidBrush(fillSWR2);
+            b.Dispose(); b = new SolidBrush(fillSWR2);
             d = D * 0.34f;
             xC = -d / 2;
             yC = -d / 2;
@@ -92,7 +96,7 @@ namespace WindowsFormsApplication1
             g.DrawLine(p, -D / 2, 0, D / 2, 0);
             p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
             Font f = new Font("Arial", 8);
-            b = new SolidBrush(Color.Red);
+            b.Dispose(); b = new SolidBrush(Color.Red);
             drawRealZ(g, 0);
             g.DrawString("0", f, b, -250, 0);
             drawRealZ(g, 1.0f);
@@ -157,7 +161,7 @@ namespace WindowsFormsApplication1
             g.FillEllipse(b, xC, yC, d, d);
             Pen p = new Pen(Color.Black);
             Font f = new Font("Arial", 8);
-            b = new SolidBrush(Color.Blue);
+            b.Dispose(); b = new SolidBrush(Color.Blue);
             g.DrawLine(p, -D / 2, 0, D / 2, 0);
             p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
             drawRealY(g, 50);
@@ -228,7 +232,7 @@ namespace WindowsFormsApplication1
                 g.DrawLine(p, -D / 2 + i * r, -2, -D / 2 + i * r, 2);
             }
             Font f = new Font("Arial", 8);
-            b = new SolidBrush(Color.Black);
+            b.Dispose(); b = new SolidBrush(Color.Black);
             g.DrawString("1.0j", f, b, 0, -D/2-1);
             g.DrawString("-1.0j", f, b, 2, D/2-13);
             g.DrawString("-1.0", f, b, -D/2-12, 0);
@@ -245,6 +249,7 @@ namespace WindowsFormsApplication1
             yC = -d / 2;
             g.DrawEllipse(p, xC, yC, d, d);
             p.Dispose();
+            f.Dispose();
             b.Dispose();
         }
         public static void drawRF(Graphics g, Color col, float w)

@@ -36,10 +36,10 @@ namespace WindowsFormsApplication1
                 if (_fmin > 0.0 & _fmax > 0.0)
                 {
                     //afu-Band Anzeige    
-                    brush = new SolidBrush(afuBand);
+                    brush.Dispose(); brush = new SolidBrush(afuBand);
                     float xa = 0.0f;
                     float xl = 0.0f;
-                    for (int n = 0; n < 13; n++)
+                    for (int n = 0; n < 14; n++)
                     {
                         xa = Convert.ToSingle(pmc * (BG[n, 0] - _fmin));
                         xl = Convert.ToSingle(pmc * (BG[n, 1] - BG[n, 0]));
@@ -63,7 +63,7 @@ namespace WindowsFormsApplication1
                     g.DrawLine(pen1, 0, 20 * dy, 20 * dx, 20 * dy);
                     //Achsenbeschriftung
                     Font wFont = new Font("Arial", 8);
-                    brush = new SolidBrush(Color.Black);
+                    brush.Dispose(); brush = new SolidBrush(Color.Black);
                     string s1 = Math.Round(_fmin, 2).ToString() + "MHz";
                     string s2 = Math.Round(_fmin + bf / 4.0, 2).ToString() + "MHz";
                     string s3 = Math.Round(_fmin + bf / 2.0, 2).ToString() + "MHz";
@@ -79,10 +79,11 @@ namespace WindowsFormsApplication1
                     g.DrawString(s3, wFont, brush, xm / 2 - 28, yu + 6);
                     g.DrawString(s4, wFont, brush, 378, yu + 6);
                     g.DrawString(s5, wFont, brush, xm - 60, yu + 6);
-                    wFont.Dispose(); brush.Dispose();
+                    wFont.Dispose();
                 }
             }
             catch { }
+            pen1.Dispose(); brush.Dispose();
         }
         public static void drawVpRaster(Graphics g, int _xm, int _ym, int _a, double _fmin, double _fmax)
         {
@@ -106,7 +107,7 @@ namespace WindowsFormsApplication1
             g.DrawLine(p, 0, 33, 20 * dx, 33);
             g.DrawString("-3", wFont, brush, -15, 26);
             g.DrawString("-6", wFont, brush, -15, 60);
-            wFont.Dispose(); brush.Dispose();
+            wFont.Dispose(); brush.Dispose(); p.Dispose();
         }
         public static void drawVpRasterLupe(Graphics g, int _xm, int _ym, int _a, double _fmin, double _fmax)
         {
@@ -129,7 +130,7 @@ namespace WindowsFormsApplication1
             p.DashStyle = DashStyle.Dot;
             g.DrawLine(p, 0, 56, 20 * dx, 56);
             g.DrawString("-0.5", wFont, brush, -20, 50);
-            wFont.Dispose(); brush.Dispose();
+            wFont.Dispose(); brush.Dispose(); p.Dispose();
         }
         public static void drawVp(Graphics g, double f, double fmin, double fmax, Color col, float w)
         {
