@@ -23,6 +23,14 @@ namespace WindowsFormsApplication1
 
       static public Color clrClick = Color.LightBlue;
 
+      // Beschriftung des Bauteils; Schrift und Pinsel werden gleich wieder freigegeben
+      static void drawBs(Graphics g, string tp, int x, int y)
+      {
+         using (Font f = new Font("Arial", fs))
+         using (SolidBrush b = new SolidBrush(Color.Black))
+            g.DrawString(getBs(tp), f, b, x, y);
+      }
+
       static string getBs(string tp)
       {  // bs = box string
          string bs = "";
@@ -233,13 +241,13 @@ namespace WindowsFormsApplication1
          g.FillRectangle(hlp, x1 - 1, y1 - 1, 3, 3);
 
          // terminal connection point:
-         hlp = new SolidBrush(clrClick);
+         hlp.Dispose(); hlp = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(hlp, x1 - 1, y1 - 1, 3, 3);
          transPoint(0, 20);
 
          // draw description:
-         g.DrawString(getBs("R"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 10, y1 - 7);
+         drawBs(g, "R", x1 - 10, y1 - 7);
 
          // clean up:
          hlp.Dispose();
@@ -271,13 +279,13 @@ namespace WindowsFormsApplication1
          g.FillRectangle(hlp, x1 - 1, y1 - 1, 3, 3);
 
          // terminal connection point:
-         hlp = new SolidBrush(clrClick);
+         hlp.Dispose(); hlp = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(hlp, x1 - 1, y1 - 1, 3, 3);
          transPoint(20, 20);
 
          // draw description:
-         g.DrawString(getBs("C"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 10, y1 - 7);
+         drawBs(g, "C", x1 - 10, y1 - 7);
 
          // clean up:
          hlp.Dispose();
@@ -305,13 +313,13 @@ namespace WindowsFormsApplication1
          g.FillRectangle(hlp, x1 - 1, y1 - 1, 3, 3);
 
          // terminal connection point:
-         hlp = new SolidBrush(clrClick);
+         hlp.Dispose(); hlp = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(hlp, x1 - 1, y1 - 1, 3, 3);
          transPoint(0, 20);
 
          // draw description:
-         g.DrawString(getBs("L"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 10, y1 - 7);
+         drawBs(g, "L", x1 - 10, y1 - 7);
 
          // clean up:
          hlp.Dispose();
@@ -349,13 +357,13 @@ namespace WindowsFormsApplication1
 
 
          // terminal connection point:
-         b = new SolidBrush(clrClick);
+         b.Dispose(); b = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
          transPoint(0, 20);
 
          // draw description:
-         g.DrawString(getBs("L"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 7, y1 - 7);
+         drawBs(g, "L", x1 - 7, y1 - 7);
 
          // clean up:
          b.Dispose();
@@ -398,13 +406,13 @@ namespace WindowsFormsApplication1
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
 
          // terminal connection point:
-         b = new SolidBrush(clrClick);
+         b.Dispose(); b = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
          transPoint(0, 20);
 
          // draw description:
-         g.DrawString(getBs("L"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 7, y1 - 7);
+         drawBs(g, "L", x1 - 7, y1 - 7);
 
          // clean up:
          b.Dispose();
@@ -464,14 +472,14 @@ namespace WindowsFormsApplication1
          transPoint(-15, -40);
 
          // draw description:
-         g.DrawString(getBs("U"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 7, y1 - 7);
+         drawBs(g, "U", x1 - 7, y1 - 7);
          //-------------
          transLine(-30, 0, 30, 0);
          p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
          g.DrawLine(p, x1, y1, x2, y2);
 
          // terminal connection point:
-         b = new SolidBrush(clrClick);
+         b.Dispose(); b = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
 
@@ -530,7 +538,7 @@ namespace WindowsFormsApplication1
          transPoint(-15, -60);
 
          // draw description:
-         g.DrawString(getBs("U"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 7, y1 - 7);
+         drawBs(g, "U", x1 - 7, y1 - 7);
 
          //-------------
          p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
@@ -540,7 +548,7 @@ namespace WindowsFormsApplication1
          g.DrawLine(p, x1, y1, x2, y2);
 
          // terminal connection point:
-         b = new SolidBrush(clrClick);
+         b.Dispose(); b = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
 
@@ -574,13 +582,13 @@ namespace WindowsFormsApplication1
          g.DrawLine(p, x1, y1, x2, y2);
 
          // draw connection point
-         b = new SolidBrush(clrClick);
+         b.Dispose(); b = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
          transPoint(0, 20);
 
          // draw description:
-         g.DrawString(getBs("K"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 7, y1 - 7);
+         drawBs(g, "K", x1 - 7, y1 - 7);
 
          // clean up:
          b.Dispose();
@@ -618,13 +626,13 @@ namespace WindowsFormsApplication1
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
 
          // draw connection point
-         b = new SolidBrush(clrClick);
+         b.Dispose(); b = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
          transPoint(0, 20);
 
          // draw description:
-         g.DrawString(getBs("K"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 7, y1 - 7);
+         drawBs(g, "K", x1 - 7, y1 - 7);
 
          // clean up:
          b.Dispose();
@@ -662,13 +670,13 @@ namespace WindowsFormsApplication1
          transPoint(20, -40);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
 
-         b = new SolidBrush(clrClick);
+         b.Dispose(); b = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
 
          // draw description:
          transPoint(37, 12);
-         g.DrawString(getBs("RG"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 5, y1 - 5);
+         drawBs(g, "RG", x1 - 5, y1 - 5);
 
          b.Dispose();
          p.Dispose();
@@ -693,13 +701,13 @@ namespace WindowsFormsApplication1
          g.FillRectangle(b, x1 - 1, y1 - 1, 2, 2);
 
 
-         b = new SolidBrush(clrClick);
+         b.Dispose(); b = new SolidBrush(clrClick);
          transPoint(0, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
 
          // draw description:
          transPoint(17, 12);
-         g.DrawString(getBs("RL"), new Font("Arial", fs), new SolidBrush(Color.Black), x1 - 5, y1 - 5);
+         drawBs(g, "RL", x1 - 5, y1 - 5);
 
          b.Dispose();
          p.Dispose();
@@ -812,7 +820,7 @@ namespace WindowsFormsApplication1
          //************
          if (flg)
          {
-            b = new SolidBrush(clrClick);
+            b.Dispose(); b = new SolidBrush(clrClick);
             Pen p = new Pen(b);
             g.DrawLine(p, 60, 40, 60, 200);
             g.DrawLine(p, 480, 40, 480, 200);

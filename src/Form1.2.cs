@@ -342,6 +342,8 @@ namespace WindowsFormsApplication1
 
             Graphics g = pictureBox1.CreateGraphics();
             drawCircuit(g);
+            Font f = new Font("Arial", 8);
+            SolidBrush b = new SolidBrush(Color.Green);
             for (int ix = 1; ix <= CNodes.nX; ix++)
             {
 
@@ -350,7 +352,7 @@ namespace WindowsFormsApplication1
 
                     string s = CNodes.a[ix, iy].ToString();
                     if (s == "0") s = "";
-                    g.DrawString(s, new Font("Arial", 8), new SolidBrush(Color.Green), ix * CNodes.dxy - 4, iy * CNodes.dxy - 14);
+                    g.DrawString(s, f, b, ix * CNodes.dxy - 4, iy * CNodes.dxy - 14);
 
                 }
 
@@ -358,7 +360,7 @@ namespace WindowsFormsApplication1
 
 
 
-            g.Dispose();
+            g.Dispose(); f.Dispose(); b.Dispose();
 
         }
 

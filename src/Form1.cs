@@ -502,6 +502,7 @@ namespace WindowsFormsApplication1
             bool fx = false;
             Graphics g = pictureBox1.CreateGraphics();
             drawCircuit(g);
+            g.Dispose();
             x0 = round(e.X);
             y0 = round(e.Y);
             if (Z == 1)
