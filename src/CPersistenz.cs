@@ -12,21 +12,22 @@ namespace WindowsFormsApplication1
         //serialisiert das Objekt o
         public static void saveObject(object o, string pfad)
         {
-            FileStream fs = new FileStream(pfad, FileMode.Create, FileAccess.Write, FileShare.None);
-            BinaryFormatter b = new BinaryFormatter();
-            b.Serialize(fs, o);
-            fs.Close();
+            using (FileStream fs = new FileStream(pfad, FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                BinaryFormatter b = new BinaryFormatter();
+                b.Serialize(fs, o);
+            }
         }
 
         //erstellt das serialisierte Objekt aus der Datei pfad  
         public static object loadObject(string pfad)
         {
-            FileStream fs = new FileStream(pfad, FileMode.Open, FileAccess.Read, FileShare.Read);
-            BinaryFormatter b = new BinaryFormatter();
-            b.Binder = new CTypBinder();
-            object o = b.Deserialize(fs);
-            fs.Close();
-            return o;
+            using (FileStream fs = new FileStream(pfad, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                BinaryFormatter b = new BinaryFormatter();
+                b.Binder = new CTypBinder();
+                return b.Deserialize(fs);
+            }
         }
 
         // lässt beim Laden nur Typen des Programms und einfache Datentypen zu

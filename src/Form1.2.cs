@@ -559,25 +559,29 @@ namespace WindowsFormsApplication1
         }
 
 
-        private void loadFromFile()
+        // lädt die Bibliothek pfad; misslingt es, bleiben die alte Bibliothek und ihr Pfad
+        private bool loadFromFile(string pfad)
         {
             try
             {
-                _circuitDB = (CCircuitDB)CPersistenz.loadObject(PFAD1);
+                _circuitDB = (CCircuitDB)CPersistenz.loadObject(pfad);
             }
             catch (System.Exception e)
             {
                 MessageBox.Show(e.Message);
+                return false;
             }
+            PFAD1 = pfad;
             BSCircuits.MoveFirst();  // Mono behält die Position beim Listenwechsel
             BSCircuits.DataSource = _circuitDB.Circuits;
+            return true;
         }
 
         
 
         private void button16_Click(object sender, EventArgs e)
         {
-            loadFromFile();
+            loadFromFile(PFAD1);
             button46.Enabled = true; button47.Enabled = false;
 
         }
@@ -1127,17 +1131,17 @@ namespace WindowsFormsApplication1
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                PFAD1 = openFileDialog1.FileName;
-                label47.Text = PFAD1;
-                loadFromFile();
-                label51.Text = Path.GetFileName(PFAD1);
+                if (loadFromFile(openFileDialog1.FileName))
+                {
+                    label47.Text = PFAD1;
+                    label51.Text = Path.GetFileName(PFAD1);
+                }
             }
         }
 
         private void button60_Click(object sender, EventArgs e)
         {
-            PFAD1 = "CircuitsDB.dat"; loadFromFile();
-            label47.Text = PFAD1; label51.Text = PFAD1;
+            if (loadFromFile("CircuitsDB.dat")) { label47.Text = PFAD1; label51.Text = PFAD1; }
         }
 
         private void pictureBox3_MouseUp(object sender, MouseEventArgs e)

@@ -11,6 +11,7 @@ namespace WindowsFormsApplication1
         const string datei = "AntennenDB.dat";
         private CAntennenDB db;
         private bool geladen = false;   // Speichern erst nach dem Laden
+        private bool lesbar = true;     // false: AntennenDB.dat ist vorhanden, aber nicht lesbar, und wird nicht überschrieben
 
         // die ausgewählten Einträge
         public CKoppler kopplung { get { return BSKoppler.Current as CKoppler; } }
@@ -32,7 +33,7 @@ namespace WindowsFormsApplication1
             binden(BSFA, db.FAs, db.posFA);
             binden(BSCableK, db.CablesK, db.posCableK);
             binden(BSCableB, db.CablesB, db.posCableB);
-            geladen = true;
+            geladen = lesbar;
         }
 
         private void binden(BindingSource bs, object liste, int pos)
@@ -76,7 +77,7 @@ namespace WindowsFormsApplication1
         }
 
         // Datenbank aus der Datei, beim ersten Start die Standardwerte
-        private static CAntennenDB laden()
+        private CAntennenDB laden()
         {
             try
             {
@@ -84,6 +85,7 @@ namespace WindowsFormsApplication1
             }
             catch (Exception)
             {
+                lesbar = !System.IO.File.Exists(datei);
                 return standard();
             }
         }
