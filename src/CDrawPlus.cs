@@ -813,7 +813,7 @@ namespace WindowsFormsApplication1
       //==============================================================================================
       static public void drawRaster(Graphics g, bool flg)
       {
-         SolidBrush b = new System.Drawing.SolidBrush(Color.Black);
+         SolidBrush b = new SolidBrush(Color.Black);
          for (int i = 1; i <= CNodes.nX; i++)
             for (int j = 1; j <= CNodes.nY; j++)
                g.FillRectangle(b, i * 20 - 1, j * 20 - 1, 1, 1);

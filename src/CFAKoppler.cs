@@ -258,7 +258,7 @@ namespace WindowsFormsApplication1
             }
 
             Lrs = (Lrs - La) / 2;
-            if (Lrs == 0) Lrs = 1E-9;;      // zur Vermeidung eines Divide by Zero
+            if (Lrs == 0) Lrs = 1E-9;      // zur Vermeidung eines Divide by Zero
 
             for (int i = 0; i < circ.Devices.Count; i++)
             {
@@ -511,19 +511,19 @@ namespace WindowsFormsApplication1
             dev.Dir = "E";
             par = new CParameter();
             par.PName = "Zw(Ohm)";
-            par.PValue = System.Convert.ToSingle(Zb);
+            par.PValue = Convert.ToSingle(Zb);
             dev.Parameters.Add(par);
             par = new CParameter();
             par.PName = "l(m)";
-            par.PValue = System.Convert.ToSingle(lb);
+            par.PValue = Convert.ToSingle(lb);
             dev.Parameters.Add(par);
             par = new CParameter();
             par.PName = "VF";
-            par.PValue = System.Convert.ToSingle(VFb);
+            par.PValue = Convert.ToSingle(VFb);
             dev.Parameters.Add(par);
             par = new CParameter();
             par.PName = "a(dB/100m)";
-            par.PValue = System.Convert.ToSingle(dbb);
+            par.PValue = Convert.ToSingle(dbb);
             dev.Parameters.Add(par);
 
             circ.Devices.Add(dev);

@@ -36,7 +36,7 @@ namespace WindowsFormsApplication1
             int y0 = y * dxy;
             for (int i = 0; i < circ.Wires.Count; i++)
             {
-                CWire w = (CWire)circ.Wires[i];
+                CWire w = circ.Wires[i];
                 if (w.X1 == x0 & w.Y1 == y0 | w.X2 == x0 & w.Y2 == y0) b = true;
             }
             return b;
@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1
             // Zählen der Knoten durch Suche nach zusammenhängenden Drähten
             for (int i = 0; i < circ.Wires.Count; i++)
             {
-                CWire w = (CWire)circ.Wires[i];
+                CWire w = circ.Wires[i];
                 int x1 = w.X1 / dxy;
                 int y1 = w.Y1 / dxy;
                 int x2 = w.X2 / dxy;
@@ -124,7 +124,7 @@ namespace WindowsFormsApplication1
             // Zuordnung Knotennummer - Bauelementpins
             for (int k = 0; k < circ.Devices.Count; k++)
             {
-                CDevice d = (CDevice)circ.Devices[k];
+                CDevice d = circ.Devices[k];
 
                 int xj = d.XJ / dxy;
                 int yj = d.YJ / dxy;
@@ -184,7 +184,7 @@ namespace WindowsFormsApplication1
             // aktuellen Nummern nach Streichung nicht vorhandener Knoten
             for (int k = 0; k < circ.Devices.Count; k++)
             {
-                CDevice d = (CDevice)circ.Devices[k];
+                CDevice d = circ.Devices[k];
 
                 int xj = d.XJ / dxy;
                 int yj = d.YJ / dxy;

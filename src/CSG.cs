@@ -23,7 +23,7 @@ namespace WindowsFormsApplication1
             F = Convert.ToDouble(circ.FM) / 1000 * 2 * Math.PI;
             for (int i = 0; i < circ.Devices.Count; i++)
             {
-                CDevice d = (CDevice)circ.Devices[i];
+                CDevice d = circ.Devices[i];
                 if (d.Typ == "RG") RG = d.Parameters[0].PValue / 1000; // in kOhm
             }
             RE = Convert.ToDouble(circ.RE) / 1000;

@@ -33,7 +33,7 @@ namespace WindowsFormsApplication1
                 
             };
             p.PName = pname;
-            if(typ =="R") p.PValue = (double)0.001f;
+            if(typ =="R") p.PValue = 0.001f;
             if(typ =="RG"|typ =="RL") p.PValue = 50;
             if(typ =="KK") p.PValue = 50;
             if (typ == "BK") p.PValue = 450;
@@ -108,14 +108,14 @@ namespace WindowsFormsApplication1
                 case "KK":
                     p = new CParameter();
                     p.PName = "v";
-                    p.PValue = (double)0.66f;
+                    p.PValue = 0.66f;
                     dvv.Parameters.Add(p);
                     break;
                 //-------------------------------------
                 case "BK":
                     p = new CParameter();
                     p.PName = "v";
-                    p.PValue = (double)0.85f;
+                    p.PValue = 0.85f;
                     dvv.Parameters.Add(p);
                     break;
                 //-------------------------------------
@@ -196,7 +196,7 @@ namespace WindowsFormsApplication1
                 case "BK":
                     p = new CParameter();
                     p.PName = "a(dB/100m)";
-                    p.PValue = (double)0.2f;
+                    p.PValue = 0.2f;
                     p.Comment = "F=10MHz";
                     dvv.Parameters.Add(p);
                     break;
