@@ -82,16 +82,14 @@ namespace WindowsFormsApplication1
         {
             // Balun dazurechnen
             div(1, 0, r, x);
-            double re1 = re;
-            double im1 = im;
             
             double g = g11 + re;
             double b = b11 + im;
             mult(-1 * g12, -1 * b12, -1 * g12, -1 * b12);
             div(re, im, g, b);
             
-            re1 = g11 - re;
-            im1 = b11 - im;
+            double re1 = g11 - re;
+            double im1 = b11 - im;
 
             div(re1 - 1 / RG, im1, re1 + 1 / RG, im1);
             return Math.Sqrt(re * re + im * im);

@@ -67,7 +67,6 @@ namespace WindowsFormsApplication1
             double q = RG * (RG * RE - RE * RE - XE * XE) / QR;
             double x = -p / 2.0 + Math.Sqrt(p * p / 4.0 - q);
             double LHG = x / F;
-            LHG = x / F;
             double xL = (x * (RE / QL - XE) - RG * RE) / (XE + x); 
             double CHG = -1.0 / xL/F;
 

@@ -31,8 +31,7 @@ namespace WindowsFormsApplication1
             CCircuit circ2 = new CCircuit();
             for (int i = circ.Devices.Count-1; i >=0; i--)
             {
-                CDevice dev = new CDevice();
-                dev = circ.Devices[i];
+                CDevice dev = circ.Devices[i];
                 if (dev.Typ == "KK" & dev.X0 == 540) sst = "KK"; 
                 if (dev.Typ == "BK" & dev.X0 == 540) sst = "BK"; 
                 if (dev.X0 <= 480) { circ2.Devices.Add(dev); }
@@ -87,8 +86,7 @@ namespace WindowsFormsApplication1
 
             for (int i = circ.Wires.Count-1; i >=0 ; i--)
             {
-                CWire wire = new CWire();
-                wire = circ.Wires[i];
+                CWire wire = circ.Wires[i];
                 circ2.Wires.Add(wire);
             }
 
@@ -99,7 +97,6 @@ namespace WindowsFormsApplication1
             CKLM.Start(f / 1000.0, circ2, n);
             CBP.setYParameter(CKLM.getG11(), CKLM.getB11(), CKLM.getG12(), CKLM.getB12(), CKLM.getG21(), CKLM.getB21(), CKLM.getG22(), CKLM.getB22());
             CNodes.circ = circ;
-            double a = CBP.getVpp();
             return CBP.getVpp() * 100.0;
         }
 

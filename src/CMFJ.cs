@@ -105,9 +105,8 @@ namespace WindowsFormsApplication1
         public static string calcMFJ(CCircuit c, int imfj)
         {
             circ = c;
-            string r = "";
             L = laWert[imfj - 1];
-            r = laCode[imfj - 1];
+            string r = laCode[imfj - 1];
             readInputs();
 
             XC1 = 0; XC2 = 0;
@@ -132,8 +131,8 @@ namespace WindowsFormsApplication1
             {
                 CDevice dev = circ.Devices[i];
                 if (dev.X0 == 240 & dev.Y0 == 120 & dev.Typ == "L") dev.Parameters[0].PValue = Convert.ToSingle(L);
-                if (dev.X0 == 200 & dev.Y0 == 80 & dev.Typ == "C") { CParameter par = dev.Parameters[0]; par.PValue = Convert.ToSingle(C1); }
-                if (dev.X0 == 280 & dev.Y0 == 80 & dev.Typ == "C") { CParameter par = circ.Devices[i].Parameters[0]; par.PValue = Convert.ToSingle(C2); }
+                if (dev.X0 == 200 & dev.Y0 == 80 & dev.Typ == "C") dev.Parameters[0].PValue = Convert.ToSingle(C1);
+                if (dev.X0 == 280 & dev.Y0 == 80 & dev.Typ == "C") dev.Parameters[0].PValue = Convert.ToSingle(C2);
             }
             return r;       
         }

@@ -278,8 +278,7 @@ namespace WindowsFormsApplication1
             {
                 for (int n = circ.Devices.Count - 1; n >= 0; n--)
                 {
-                    CDevice e1 = new CDevice() ;
-                    e1 = circ.Devices[n];
+                    CDevice e1 = circ.Devices[n];
                     if (e1.Typ == "KK" & e1.X0 == 540) typ = "KK";
                     if (e1.Typ == "BK" & e1.X0 == 540) typ = "BK";
                     if (e1.Typ == "L" & e1.X0 > 480) { if (e1.Parameters[0].PValue == 0.0)e1.Parameters[0].PValue = 1e-6f; }
@@ -305,8 +304,7 @@ namespace WindowsFormsApplication1
                 }
                 for (int n = circ.Wires.Count - 1; n >= 0; n--)
                 {
-                    CWire w1 = new CWire();
-                    w1 = circ.Wires[n];
+                    CWire w1 = circ.Wires[n];
                     if (w1.X1 >= 480 & w1.X2 >= 480) ct.Wires.Add(w1) ;
                     else if (w1.Y1 == 160 & w1.Y2 == 160) ct.Wires.Add(w1);
                 }

@@ -383,20 +383,13 @@ namespace WindowsFormsApplication1
                 if (IsIn(dbx.X0, dbx.Y0))
                 {
                     CDevice dby = new CDevice();
-                    int x0 = dbx.X0, y0 = dbx.Y0;
-                    string t = dbx.Typ;
-                    string D = dbx.Dir;
-                    int SF = dbx.SF;
-
-                    dby.X0 = x0; dby.Y0 = y0;
-                    dby.Typ = t; dby.Dir = D; dby.SF = SF;
+                    dby.X0 = dbx.X0; dby.Y0 = dbx.Y0;
+                    dby.Typ = dbx.Typ; dby.Dir = dbx.Dir; dby.SF = dbx.SF;
                     foreach (CParameter p1 in dbx.Parameters)
                     {
                         CParameter p2 = new CParameter();
-                        double pv = p1.PValue;
-                        p2.PValue = pv;
-                        string nam = p1.PName;
-                        p2.PName = nam;
+                        p2.PValue = p1.PValue;
+                        p2.PName = p1.PName;
                         dby.Parameters.Add(p2);
 
                     }
@@ -416,8 +409,7 @@ namespace WindowsFormsApplication1
                 if (IsIn(wbx.X1, wbx.Y1) & IsIn(wbx.X2, wbx.Y2))
                 {
                     CWire wby = new CWire();
-                    int x1 = wbx.X1, y1 = wbx.Y1, x2 = wbx.X2, y2 = wbx.Y2;
-                    wby.X1 = x1; wby.Y1 = y1; wby.X2 = x2; wby.Y2 = y2;
+                    wby.X1 = wbx.X1; wby.Y1 = wbx.Y1; wby.X2 = wbx.X2; wby.Y2 = wbx.Y2;
                     cc.Wires.Add(wby);
                 }
             }
@@ -623,7 +615,7 @@ namespace WindowsFormsApplication1
                 CPersistenz.saveObject(_circuitDB, PFAD1);
             }
             catch (System.Exception e)
-            {   string s = e.ToString();  
+            {
                 MessageBox.Show(e.Message);
             }
         }
@@ -969,50 +961,42 @@ namespace WindowsFormsApplication1
 
         private void button39_Click(object sender, EventArgs e)
         {
-            Form3 aa = new Form3();
-            aa.Show();
+            new Form3().Show();
         }
 
         private void button37_Click(object sender, EventArgs e)
         {
-            Form4 aa = new Form4();
-            aa.Show();
+            new Form4().Show();
         }
 
         private void button38_Click(object sender, EventArgs e)
         {
-            Form5 aa = new Form5();
-            aa.Show();
+            new Form5().Show();
         }
 
         private void button43_Click(object sender, EventArgs e)
         {
-            Form6 aa = new Form6();
-            aa.Show();
+            new Form6().Show();
         }
 
         private void button40_Click(object sender, EventArgs e)
         {
-            Form7 aa = new Form7();
-            aa.Show();
+            new Form7().Show();
         }
 
         private void button42_Click(object sender, EventArgs e)
         {
-            Form8 aa = new Form8();
-            aa.Show();
+            new Form8().Show();
         }
 
         private void button44_Click(object sender, EventArgs e)
         {
-            Form9 aa = new Form9();
-            aa.Show();
+            new Form9().Show();
         }
 
         private void button41_Click(object sender, EventArgs e)
         {
-            Form10 aa = new Form10();
-            aa.Show();
+            new Form10().Show();
         }
 
         private void copyFullCircuit()
@@ -1027,20 +1011,13 @@ namespace WindowsFormsApplication1
                 CDevice dbx = circ.Devices[i];
                 {
                     CDevice dby = new CDevice();
-                    int x0 = dbx.X0, y0 = dbx.Y0;
-                    string t = dbx.Typ;
-                    string D = dbx.Dir;
-                    int SF = dbx.SF;
-
-                    dby.X0 = x0; dby.Y0 = y0;
-                    dby.Typ = t; dby.Dir = D; dby.SF = SF;
+                    dby.X0 = dbx.X0; dby.Y0 = dbx.Y0;
+                    dby.Typ = dbx.Typ; dby.Dir = dbx.Dir; dby.SF = dbx.SF;
                     foreach (CParameter p1 in dbx.Parameters)
                     {
                         CParameter p2 = new CParameter();
-                        double pv = p1.PValue;
-                        p2.PValue = pv;
-                        string nam = p1.PName;
-                        p2.PName = nam;
+                        p2.PValue = p1.PValue;
+                        p2.PName = p1.PName;
                         dby.Parameters.Add(p2);
 
                     }
@@ -1057,8 +1034,7 @@ namespace WindowsFormsApplication1
                 CWire wbx = circ.Wires[i];
                 {
                     CWire wby = new CWire();
-                    int x1 = wbx.X1, y1 = wbx.Y1, x2 = wbx.X2, y2 = wbx.Y2;
-                    wby.X1 = x1; wby.Y1 = y1; wby.X2 = x2; wby.Y2 = y2;
+                    wby.X1 = wbx.X1; wby.Y1 = wbx.Y1; wby.X2 = wbx.X2; wby.Y2 = wbx.Y2;
                     ccc.Wires.Add(wby);
                 }
             }
@@ -1106,8 +1082,7 @@ namespace WindowsFormsApplication1
 
         private void button48_Click(object sender, EventArgs e)
         {
-            Form11 aa = new Form11();
-            aa.Show();
+            new Form11().Show();
         }
 
         private void checkBox7_CheckedChanged(object sender, EventArgs e)
@@ -1117,8 +1092,7 @@ namespace WindowsFormsApplication1
 
         private void button54_Click(object sender, EventArgs e)
         {
-            Form12 aa = new Form12();
-            aa.Show();
+            new Form12().Show();
         }
 
         private void button59_Click(object sender, EventArgs e)
