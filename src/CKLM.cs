@@ -172,22 +172,22 @@ namespace WindowsFormsApplication1
             }
             else
             {
-                double w0 = 0.06283185307179587;
+                double w0 = 2 * Math.PI / 100;
                 double a1 = at * Math.Sqrt(w / w0) / 100.0;
                 double theta1 = l * a1 * 0.115; //wegen dbA-Wert
                 double theta2 = 1000.0 * w * l / 300.0 / vf;
                 double ex = Math.Exp(theta1);
                 double cx = Math.Cos(theta2);
                 double sx = Math.Sin(theta2);
-                double cosh = ex * cx - cx / ex;
-                double sinh = ex * sx + sx / ex;
-                double sin_ = ex * cx + cx / ex;
-                double sin__ = ex * sx - sx / ex;
-                double k = 1e3 / (cosh * cosh + sinh * sinh) / Zw;
-                yg[0, 0] = k * (cosh * sin_ + sinh * sin__);
-                yb[0, 0] = k * (cosh * sin__ - sin_ * sinh);
-                yg[0, 1] = -2.0 * k * cosh;
-                yb[0, 1] = 2.0 * k * sinh;
+                double r1 = ex * cx - cx / ex;
+                double j1 = ex * sx + sx / ex;
+                double r2 = ex * cx + cx / ex;
+                double j2 = ex * sx - sx / ex;
+                double k = 1e3 / (r1 * r1 + j1 * j1) / Zw;
+                yg[0, 0] = k * (r1 * r2 + j1 * j2);
+                yb[0, 0] = k * (r1 * j2 - r2 * j1);
+                yg[0, 1] = -2.0 * k * r1;
+                yb[0, 1] = 2.0 * k * j1;
                 yg[1, 0] = yg[0, 1]; yb[1, 0] = yb[0, 1];
                 yg[1, 1] = yg[0, 0]; yb[1, 1] = yb[0, 0];
             }

@@ -9,12 +9,12 @@ namespace WindowsFormsApplication1
         private static double Zw = 0, lt = 0.01, VF=0, adB=0, lt1 = 0, lt2 = 0;
         private static bool ks = false;
         private static CCircuit circ;
-        private static void calcYPrm(double f, double zw, double l, double vf, double a)
+        private static void calcYPrm(double w, double zw, double l, double vf, double a)
         {
-            double fm = 2 * Math.PI / 100;
-            double alfa = a * Math.Sqrt(f / fm) / 100;       // дБ/м
+            double w0 = 2 * Math.PI / 100;
+            double alfa = a * Math.Sqrt(w / w0) / 100;       // дБ/м
             double alfa1 = l * alfa * 0.115;       // Nэпер
-            double beta = 1000 * f * l / 300 / vf;
+            double beta = 1000 * w * l / 300 / vf;
             double e1 = Math.Exp(alfa1);
             double cs = Math.Cos(beta);
             double sn = Math.Sin(beta);

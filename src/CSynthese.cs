@@ -106,7 +106,7 @@ namespace WindowsFormsApplication1
             circ.RE = "50"; circ.XE = "0";
         }
 
-        private static void calcYPrm(double f, double Zw, double l, double vf, double a)
+        private static void calcYPrm(double w, double Zw, double l, double vf, double a)
         {
             if (l == 0)
             {
@@ -115,22 +115,22 @@ namespace WindowsFormsApplication1
             }
             else
             {
-                double w = 0.06283185307179587;
-                double a1 = a * Math.Sqrt(f / w) / 100.0;
+                double w0 = 2 * Math.PI / 100;
+                double a1 = a * Math.Sqrt(w / w0) / 100.0;
                 double theta1 = l * a1 * 0.115; //wegen dbA-Wert
-                double theta2 = 1000.0 * f * l / 300.0 / vf;
+                double theta2 = 1000.0 * w * l / 300.0 / vf;
                 double ex = Math.Exp(theta1);
                 double cx = Math.Cos(theta2);
                 double sx = Math.Sin(theta2);
-                double cosh = ex * cx - cx / ex;
-                double sinh = ex * sx + sx / ex;
-                double sin_ = ex * cx + cx / ex;
-                double sin__ = ex * sx - sx / ex;
-                double k = 1e3 / (cosh * cosh + sinh * sinh) / Zw;
-                g11 = k * (cosh * sin_ + sinh * sin__);
-                b11 = k * (cosh * sin__ - sin_ * sinh);
-                g12 = -2.0 * k * cosh;
-                b12 = 2.0 * k * sinh;
+                double r1 = ex * cx - cx / ex;
+                double j1 = ex * sx + sx / ex;
+                double r2 = ex * cx + cx / ex;
+                double j2 = ex * sx - sx / ex;
+                double k = 1e3 / (r1 * r1 + j1 * j1) / Zw;
+                g11 = k * (r1 * r2 + j1 * j2);
+                b11 = k * (r1 * j2 - r2 * j1);
+                g12 = -2.0 * k * r1;
+                b12 = 2.0 * k * j1;
                 g21 = g12;
                 b21 = b12;
                 g22 = g11;

@@ -254,12 +254,12 @@ namespace WindowsFormsApplication1
 
         private  string getLabel(string tp,int ix)
         {
-            string label50 = "";
-            if (tp != "RG" | tp != "RL" | tp != "R" | tp != "C") label50 = tp;
-            if (tp == "L" | tp == "La" | tp == "Laa") label50 = "L";
-            if (tp == "U2" | tp == "U3") label50 = "U";
-            if (tp == "KK" | tp == "BK") label50 = "K";
-            if (tp !="RL" & tp!="RG") return label50 + ix.ToString(); else return label50;
+            string lbl = "";
+            if (tp != "RG" | tp != "RL" | tp != "R" | tp != "C") lbl = tp;
+            if (tp == "L" | tp == "La" | tp == "Laa") lbl = "L";
+            if (tp == "U2" | tp == "U3") lbl = "U";
+            if (tp == "KK" | tp == "BK") lbl = "K";
+            if (tp !="RL" & tp!="RG") return lbl + ix.ToString(); else return lbl;
 
 
         }
