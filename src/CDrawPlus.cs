@@ -10,7 +10,7 @@ namespace WindowsFormsApplication1
       //***************************************************
       static int si, co;
       static string dir;
-      static int sf;  // sf = symmetric factor
+      static int sf;  // sf = mirror factor (1 / -1)
       static Color clr = Color.Black;
       //***************************************************
       static int mode;
@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1
       //***************************************************
       static string ixs;  // ixs = index string
       static double val; // val = device value
-      static int bm; // bm = boartmode
+      static int bm; // bm = label mode (1 name, 2 value)
 
       static public Color clrClick = Color.LightBlue;
 
@@ -562,7 +562,7 @@ namespace WindowsFormsApplication1
          Pen p = new Pen(clr, 1.0F);
          SolidBrush b = new SolidBrush(Color.Black);
 
-         // draw horizontal 'mirror of ground'
+         // draw cable body
          transLine(-55, 5, 55, -5);
          g.DrawRectangle(p, x1, y1, x2 - x1, y2 - y1);
          // draw connection points
@@ -570,13 +570,13 @@ namespace WindowsFormsApplication1
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
          transPoint(60, 0);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
-         //draw stabilising electrode line
+         //draw shield connection
          transLine(0, -5, 0, -20);
          g.DrawLine(p, x1, y1, x2, y2);
          transPoint(0, -20);
          g.FillRectangle(b, x1 - 1, y1 - 1, 3, 3);
 
-         // draw symmetry line
+         // draw inner conductor
          transLine(-60, 0, 60, 0);
          p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
          g.DrawLine(p, x1, y1, x2, y2);
@@ -600,7 +600,7 @@ namespace WindowsFormsApplication1
          Pen p = new Pen(clr, 1.0F);
          SolidBrush b = new SolidBrush(Color.Black);
 
-         // fd side electrode lines
+         // draw port leads
          transLine(-60, 5, -60, 20);
          g.DrawLine(p, x1, y1, x2, y2);
          transLine(-60, -5, -60, -20);
@@ -609,7 +609,7 @@ namespace WindowsFormsApplication1
          g.DrawLine(p, x1, y1, x2, y2);
          transLine(60, -5, 60, -20);
          g.DrawLine(p, x1, y1, x2, y2);
-         // draw horizontal 'mirror of ground'
+         // draw both conductors
          p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
          transLine(-60, 5, 60, 5);
          g.DrawLine(p, x1, y1, x2, y2);
@@ -718,7 +718,7 @@ namespace WindowsFormsApplication1
       {  // _tp = prim type
          // _x0, _y0  = handle coord
          // _dir      = direction
-         // _sf       = symmetr. factor
+         // _sf       = mirror factor
          // _ix = index as integer
          // _val = value as double
          // _mod = display mode
@@ -816,7 +816,7 @@ namespace WindowsFormsApplication1
          SolidBrush b = new SolidBrush(Color.Black);
          for (int i = 1; i <= CNodes.nX; i++)
             for (int j = 1; j <= CNodes.nY; j++)
-               g.FillRectangle(b, i * 20 - 1, j * 20 - 1, 1, 1);
+               g.FillRectangle(b, i * CNodes.dxy - 1, j * CNodes.dxy - 1, 1, 1);
          //************
          if (flg)
          {

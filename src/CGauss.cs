@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace WindowsFormsApplication1 {
    public static class CGauss {
-      // numbers A*A-matrixes of polynoms in Xe and Xa.
+      // real and imaginary parts of the A*A nodal admittance matrix
       private static double[,] G;
       private static double[,] B;
 

@@ -2,7 +2,7 @@ using System;
 
 namespace WindowsFormsApplication1
 {
-    // Signalgenerator-Einstellungen
+    // Einstellbereiche des Schwarzbeck-Kopplers
     [Serializable]
     public class CSGdat
     {
